@@ -25,6 +25,7 @@ namespace OutlookNExpress
                 if (ss != null)
                 {
                     subKeys = ss.GetSubKeyNames();
+                    ss.Close();
 
                     if (subKeys.Length > 0)
                     {
@@ -39,7 +40,7 @@ namespace OutlookNExpress
                                     dbxkeyvalues = rKey.GetSubKeyNames();
                                     rKey.Close();
                                 }
-                                if (dbxkeyvalues.Length > 0)
+                                if (rKey != null && dbxkeyvalues.Length > 0)
                                     keyNames[i] = keyNames[i] + "\\" + dbxkeyvalues[0];
                             }
                         }
@@ -85,6 +86,7 @@ namespace OutlookNExpress
                         if (strVal.ToLower().EndsWith(".wab"))
                             strWAB.Add(strVal);
                     }
+                    rWABKey.Close();
                 }
 
                 rWABKey = rKey.OpenSubKey("software\\microsoft\\wab\\wab4\\Wab File Name");
@@ -97,6 +99,7 @@ namespace OutlookNExpress
                         if (strVal.ToLower().EndsWith(".wab"))
                             strWAB.Add(strVal);
                     }
+                    rWABKey.Close();
                 }
             }
             catch { }
@@ -115,12 +118,21 @@ namespace OutlookNExpress
                 string[] dbxFilesListByRegistry = null;
                 foreach (string path in strPath)
                 {
-                    dbxFilesListByRegistry = Directory.GetFiles(path, "*.dbx");
+                    // A missing or unreadable store root skips only that root
+                    try
+                    {
+                        dbxFilesListByRegistry = Directory.GetFiles(path, "*.dbx");
+                    }
+                    catch
+                    {
+                        continue;
+                    }
                     if (dbxFilesListByRegistry.Length > 0)
                     {
                         foreach (string filename in dbxFilesListByRegistry)
                         {
-                            if (filename.ToLower().Contains("folders.dbx") || filename.ToLower().Contains("offline.dbx") || filename.ToLower().Contains("pop3uidl.dbx"))
+                            string name = Path.GetFileName(filename).ToLower();
+                            if (name == "folders.dbx" || name == "offline.dbx" || name == "pop3uidl.dbx")
                                 continue;
 
                             dbxFilesInDirectory.Add(filename);

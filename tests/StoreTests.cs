@@ -10,12 +10,14 @@ namespace OutlookNExpress.Tests
     public class StoreTests : IDisposable
     {
         const string Identity = "Identities\\{OutlookNExpress-Tests}";
+        const string Other = "Identities\\{OutlookNExpress-Tests-Other}";
         const string WAB = "Software\\Microsoft\\WAB";
         readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
 
         public void Dispose()
         {
             Registry.CurrentUser.DeleteSubKeyTree(Identity, false);
+            Registry.CurrentUser.DeleteSubKeyTree(Other, false);
             using (RegistryKey key = Registry.CurrentUser.OpenSubKey(WAB, true))
             {
                 if (key != null)
@@ -46,6 +48,21 @@ namespace OutlookNExpress.Tests
             foreach (string name in new[] { "Inbox", "Sent Items", "Folders", "Offline", "Pop3uidl" })
                 File.WriteAllText(Path.Combine(dir, name + ".dbx"), "");
             Assert.Equal(new[] { "Inbox.dbx", "Sent Items.dbx" }, Shown(0));
+        }
+
+        [Fact]
+        public void MailStoresShownPastIdentitiesWithoutThem()
+        {
+            // Of the two identities, the one listed first has no Outlook Express key
+            Registry.CurrentUser.CreateSubKey(Identity).Close();
+            Registry.CurrentUser.CreateSubKey(Other).Close();
+            string last;
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Identities"))
+                last = key.GetSubKeyNames().Last(n => n.StartsWith("{OutlookNExpress-Tests", StringComparison.OrdinalIgnoreCase));
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey("Identities\\" + last + "\\Software\\Microsoft\\Outlook Express\\5.0"))
+                key.SetValue("Store Root", dir);
+            File.WriteAllText(Path.Combine(dir, "Inbox.dbx"), "");
+            Assert.Equal(new[] { "Inbox.dbx" }, Shown(0));
         }
 
         [Fact]
