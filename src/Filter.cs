@@ -76,20 +76,17 @@ namespace OutlookNExpress
                 // A disabled checkbox is skipped, so its text is appended at most once.
                 if (chkmailid.Checked && chkmailid.Enabled)
                 {
-                    TextBox tb = emailnotword_textBox;
-                    tb.Text += chkmailid.Text + Environment.NewLine;
+                    emailnotword_textBox.Text += chkmailid.Text + Environment.NewLine;
                     chkmailid.Enabled = false;
                 }
                 if (chknamofmail.Checked && chknamofmail.Enabled)
                 {
-                    TextBox tb = emailnotword_textBox;
-                    tb.Text += chknamofmail.Text + Environment.NewLine;
+                    emailnotword_textBox.Text += chknamofmail.Text + Environment.NewLine;
                     chknamofmail.Enabled = false;
                 }
                 if (chkdomailofmail.Checked && chkdomailofmail.Enabled)
                 {
-                    TextBox tb = emailnotword_textBox;
-                    tb.Text += chkdomailofmail.Text + Environment.NewLine;
+                    emailnotword_textBox.Text += chkdomailofmail.Text + Environment.NewLine;
                     chkdomailofmail.Enabled = false;
                 }
                 // Index 0 is selected and then removed, so the individual page works once per
@@ -101,20 +98,17 @@ namespace OutlookNExpress
             {
                 if (chkmailid.Checked && chkmailid.Enabled)
                 {
-                    TextBox tb = emailword_textBox;
-                    tb.Text += chkmailid.Text + Environment.NewLine;
+                    emailword_textBox.Text += chkmailid.Text + Environment.NewLine;
                     chkmailid.Enabled = false;
                 }
                 if (chknamofmail.Checked && chknamofmail.Enabled)
                 {
-                    TextBox tb = emailword_textBox;
-                    tb.Text += chknamofmail.Text + Environment.NewLine;
+                    emailword_textBox.Text += chknamofmail.Text + Environment.NewLine;
                     chknamofmail.Enabled = false;
                 }
                 if (chkdomailofmail.Checked && chkdomailofmail.Enabled)
                 {
-                    TextBox tb = emailword_textBox;
-                    tb.Text += chkdomailofmail.Text + Environment.NewLine;
+                    emailword_textBox.Text += chkdomailofmail.Text + Environment.NewLine;
                     chkdomailofmail.Enabled = false;
                 }
                 tabControl1.SelectedIndex = 0;
