@@ -32,7 +32,7 @@ namespace OutlookNExpress
                         keyNames = new string[subKeys.Length];
                         for (int i = 0; i < subKeys.Length; i++)
                         {
-                            keyNames[i] = "Identities\\" + subKeys[i] + "\\Software\\Microsoft\\Outlook Express";
+                            keyNames[i] = "Identities\\" + subKeys[i] + "\\" + STORE_FOLDER_KEY;
                             using (RegistryKey rKey = currentUser.OpenSubKey(keyNames[i]))
                             {
                                 if (rKey != null)
