@@ -21,11 +21,11 @@ namespace OutlookNExpress
             string[] dbxkeyvalues = null;
             try
             {
-                RegistryKey ss = currentUser.OpenSubKey("Identities");
-                if (ss != null)
+                RegistryKey identitiesKey = currentUser.OpenSubKey("Identities");
+                if (identitiesKey != null)
                 {
-                    subKeys = ss.GetSubKeyNames();
-                    ss.Close();
+                    subKeys = identitiesKey.GetSubKeyNames();
+                    identitiesKey.Close();
 
                     if (subKeys.Length > 0)
                     {
